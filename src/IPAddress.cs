@@ -48,6 +48,7 @@ namespace IPAddress
                         else
                         {
                             MessageBox.Show("错误的IP地址【" + value + "】!");
+                            result = false;
                         }
                     }
                     // Any part below 0 or above 255 leaves all four fields as they were, with no
@@ -125,11 +126,12 @@ namespace IPAddress
         {
             bool valid = true;
             //IP地址不能大于255并且IP地址只包括数字
+            // Non-digits are stripped first because Convert.ToInt32 would throw on them; a field
+            // left empty is not checked. Setting Text here raises TextChanged again, which validates
+            // again.
+            this.ClearOtherChar(IP1);
             if (IP1.Text.Trim() != "")
             {
-                // Non-digits are stripped first because Convert.ToInt32 would throw on them.
-                // Setting Text here raises TextChanged again, which validates again.
-                this.ClearOtherChar(IP1);
                 if (Convert.ToInt32(IP1.Text.Trim()) >= 0 && Convert.ToInt32(IP1.Text.Trim()) <= 255)
                 {
                     IP1.BackColor = Color.White;
@@ -141,9 +143,9 @@ namespace IPAddress
                     valid = false;
                 }
             }
+            this.ClearOtherChar(IP2);
             if (IP2.Text.Trim() != "")
             {
-                this.ClearOtherChar(IP2);
                 if (Convert.ToInt32(IP2.Text.Trim()) >= 0 && Convert.ToInt32(IP2.Text.Trim()) <= 255)
                 {
                     IP2.BackColor = Color.White;
@@ -155,9 +157,9 @@ namespace IPAddress
                     valid = false;
                 }
             }
+            this.ClearOtherChar(IP3);
             if (IP3.Text.Trim() != "")
             {
-                this.ClearOtherChar(IP3);
                 if (Convert.ToInt32(IP3.Text.Trim()) >= 0 && Convert.ToInt32(IP3.Text.Trim()) <= 255)
                 {
                     IP3.BackColor = Color.White;
@@ -169,9 +171,9 @@ namespace IPAddress
                     valid = false;
                 }
             }
+            this.ClearOtherChar(IP4);
             if (IP4.Text.Trim() != "")
             {
-                this.ClearOtherChar(IP4);
                 if (Convert.ToInt32(IP4.Text.Trim()) >= 0 && Convert.ToInt32(IP4.Text.Trim()) <= 255)
                 {
                     IP4.BackColor = Color.White;

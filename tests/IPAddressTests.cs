@@ -51,19 +51,20 @@ public class IPAddressTests : IDisposable
     int SetTextCountingMessages(string value)
     {
         int shown = 0;
-        var timer = new Timer { Interval = 200 };
-        timer.Tick += (s, e) =>
+        using (var timer = new Timer { Interval = 200 })
         {
-            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
-                if (Application.OpenForms[i] != form)
-                {
-                    shown++;
-                    Application.OpenForms[i].Close();
-                }
-        };
-        timer.Start();
-        ip.Text = value;
-        timer.Stop();
+            timer.Tick += (s, e) =>
+            {
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                    if (Application.OpenForms[i] != form)
+                    {
+                        shown++;
+                        Application.OpenForms[i].Close();
+                    }
+            };
+            timer.Start();
+            ip.Text = value;
+        }
         return shown;
     }
 
@@ -123,16 +124,27 @@ public class IPAddressTests : IDisposable
     }
 
     [Fact]
+    public void FieldStrippedToNothingCountsAsEmpty()
+    {
+        Field(4).Text = "";
+        Type(Field(4), "-");
+        Assert.Equal("", Field(4).Text);
+        Assert.True(ip.IsCorrectIPAddress);
+    }
+
+    [Fact]
     public void PartOverRangeChangesNothingWithoutMessage()
     {
         Assert.Equal(0, SetTextCountingMessages("10.0.0.256"));
         Assert.Equal(new[] { "192", "168", "1", "20" }, Fields);
     }
 
-    [Fact]
-    public void ValueWithoutFourPartsShowsOneMessageAndChangesNothing()
+    [Theory]
+    [InlineData("10.0.1")]
+    [InlineData("10.0.1.x")]
+    public void ValueNotFourNumbersShowsOneMessageAndChangesNothing(string value)
     {
-        Assert.Equal(1, SetTextCountingMessages("10.0.1"));
+        Assert.Equal(1, SetTextCountingMessages(value));
         Assert.Equal(new[] { "192", "168", "1", "20" }, Fields);
     }
 }
