@@ -107,6 +107,16 @@ public class IPAddressTests : IDisposable
         Assert.Equal(Color.White, Field(4).BackColor);
     }
 
+    [Fact]
+    public void MarkChangesOnlyOnceAllFourFieldsAreFilled()
+    {
+        Field(4).Text = "";
+        Field(3).Text = "300";
+        Assert.Equal("√", Mark);
+        Field(4).Text = "1";
+        Assert.Equal("×", Mark);
+    }
+
     // Error paths of the jobs above.
 
     [Fact]
