@@ -101,14 +101,16 @@ namespace IPAddress
         private void IPKeyUp(object sender, KeyEventArgs e)
         {
             TextBox txtbox = sender as TextBox;
-            if ((Int16)e.KeyValue == 46)
+            if (e.KeyCode == Keys.OemPeriod || e.KeyCode == Keys.Decimal)
             {
                 txtbox.Text = txtbox.Text.Replace(".", "");
                 this.TabToNextTextBox(txtbox);
             }
             else
             {
-                if (!AllowStr.Contains((char)e.KeyValue))
+                // Only a key that types a letter, a space or punctuation moves on; editing, arrow,
+                // modifier and number-pad keys stay in the field.
+                if (e.KeyCode == Keys.Space || (e.KeyCode >= Keys.A && e.KeyCode <= Keys.Z) || e.KeyCode >= Keys.OemSemicolon)
                 {
                     txtbox.Text = txtbox.Text.Replace(((char)e.KeyValue).ToString(), "");
                     // Assigning Text puts the caret at the start, so it is moved back to the end.

@@ -38,13 +38,16 @@ public class IPAddressTests : IDisposable
     static void Type(TextBox box, string chars)
     {
         foreach (char c in chars)
-        {
-            int key = c == '.' ? (int)Keys.OemPeriod : c == '-' ? (int)Keys.OemMinus : char.ToUpper(c);
-            Send(box, WM_KEYDOWN, key);
-            Send(box, WM_CHAR, c);
-            Send(box, WM_KEYUP, key);
-        }
+            Press(box, c == '.' ? Keys.OemPeriod : c == '-' ? Keys.OemMinus : (Keys)char.ToUpper(c), c);
         Application.DoEvents();
+    }
+
+    static void Press(TextBox box, Keys key, char c = '\0')
+    {
+        Send(box, WM_KEYDOWN, (int)key);
+        if (c != '\0')
+            Send(box, WM_CHAR, c);
+        Send(box, WM_KEYUP, (int)key);
     }
 
     // Sets Text while a timer closes the message boxes it shows; returns how many there were.
@@ -97,6 +100,16 @@ public class IPAddressTests : IDisposable
         Field(3).Text = "";
         Field(3).Paste("2.5");
         Assert.Equal("25", Field(3).Text);
+
+        // Number-pad digits and editing, arrow, shift and Delete keys stay in the field.
+        Field(3).Focus();
+        Press(Field(3), Keys.NumPad1, '1');
+        Press(Field(3), Keys.Back, '\b');
+        Press(Field(3), Keys.Left);
+        Press(Field(3), Keys.ShiftKey);
+        Press(Field(3), Keys.Delete);
+        Application.DoEvents();
+        Assert.True(Field(3).Focused);
     }
 
     [Fact]
