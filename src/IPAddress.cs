@@ -121,7 +121,7 @@ namespace IPAddress
         }
 
         /// <summary>
-        /// Empty fields are not checked and do not make the result false. Each field in range turns
+        /// Empty fields are not coloured, but make the result false. Each field in range turns
         /// white, and each out of range turns yellow and is selected.
         /// </summary>
         private bool ValideIpAddress()
@@ -188,9 +188,11 @@ namespace IPAddress
                 }
             }
             // The check or cross changes only when all four fields are filled; otherwise the last
-            // mark stays.
+            // mark stays and the address is not correct.
             if (IP1.Text.Trim() != "" && IP2.Text.Trim() != "" && IP3.Text.Trim() != "" && IP4.Text.Trim() != "")
                 ErrMsg.Text = valid ? "√" : "×";
+            else
+                valid = false;
             return valid;
         }
 

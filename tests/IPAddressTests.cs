@@ -152,7 +152,8 @@ public class IPAddressTests : IDisposable
         Field(4).Text = "";
         Type(Field(4), "-");
         Assert.Equal("", Field(4).Text);
-        Assert.True(ip.IsCorrectIPAddress);
+        Assert.False(ip.IsCorrectIPAddress);
+        Assert.Equal("0.0.0.0", ip.Text);
     }
 
     [Fact]
