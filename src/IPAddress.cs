@@ -33,7 +33,7 @@ namespace IPAddress
             }
             set
             {
-                string[] values = ((string)value).Split('.');
+                string[] values = value.Split('.');
                 if (values.Length == 4)
                 {
                     bool result = true;
@@ -245,7 +245,7 @@ namespace IPAddress
                 return;
             // Control characters such as backspace (8) skip the parse check so they still edit the
             // field.
-            if ((e.KeyChar > 32))
+            if (e.KeyChar > 32)
             {
                 try
                 {
@@ -253,7 +253,7 @@ namespace IPAddress
                     // A keystroke is kept only if the current text plus the new character still
                     // parses as an int. This rejects letters and values past int range. MaxLength
                     // 3 keeps fields to "999" at most.
-                    int j = int.Parse(textBox.Text + e.KeyChar);
+                    int.Parse(textBox.Text + e.KeyChar);
                 }
                 catch
                 {
